@@ -150,6 +150,7 @@ public static partial class PhotosynthProcessor
 
             var info = new System.IO.FileInfo(txtPath);
             var sw = info.Create();
+            var written = new System.Threading.ManualResetEvent(false);
             var fileAgent = FSharpMailboxProcessor<string>.Start(FSharpFunc<FSharpMailboxProcessor<string>, FSharpAsync<Unit>>.FromConverter(delegate(FSharpMailboxProcessor<string> inbox)
             {
                 return ExtraTopLevelOperators.DefaultAsyncBuilder.Delay(FSharpFunc<Unit, FSharpAsync<Unit>>.FromConverter(delegate(Unit unit)
@@ -158,6 +159,7 @@ public static partial class PhotosynthProcessor
                     {
                         return ExtraTopLevelOperators.DefaultAsyncBuilder.Bind(inbox.Receive(null), FSharpFunc<string, FSharpAsync<Unit>>.FromConverter(delegate(string line)
                         {
+                            if (line == null) { written.Set(); return ExtraTopLevelOperators.DefaultAsyncBuilder.Zero(); }
                             return CommonExtensions.AsyncWrite(sw, System.Text.Encoding.ASCII.GetBytes(line), null, null);
                         }));
                     })));
@@ -176,9 +178,13 @@ public static partial class PhotosynthProcessor
                 int points = tupledArg2.Item2;
                 var url = f.Substring(f.LastIndexOf('/') + 1);
                 this.jobsComplete++;
+                this.totalPoints = checked(this.totalPoints + points);
                 PostEvent<Tuple<string, int>>(syncContext, jobCompleted, new Tuple<string, int>(url, points));
                 if (this.jobsComplete == this.totalJobs)
                 {
+                    // null reaches the agent after every text posted before it; written is set once they are on the stream
+                    fileAgent.Post(null);
+                    written.WaitOne();
                     sw.Close();
                     sw.Dispose();
                 }
