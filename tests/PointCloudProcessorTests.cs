@@ -92,13 +92,20 @@ public class PointCloudProcessorTests : IDisposable
     }
 
     [Fact]
-    public void CountsAMissingFileAsAFailure()
+    public void CountsEveryJobAMissingFileEndsAsFailedAndClosesTheFile()
     {
-        RunUntilComplete(new[] { 1 });
-        context.RunPosted();
+        WriteBin("points_0_1.bin", 0, 50000);
+        WriteBin("points_0_2.bin", 0, 50000);
 
-        Assert.Equal(new[] { Tuple.Create("Failed", 0) }, jobs);
-        Assert.Equal(1, processor.Failures);
+        // Export reads the text file, which it can only once the file is closed
+        var lines = Export(new[] { 3 });
+
+        // the missing file fails first and ends the batch; a job that still completes is not a failure
+        var completed = jobs.FindAll(job => job.Item1 != "Failed");
+        Assert.Contains(Tuple.Create("Failed", 0), jobs);
+        Assert.Equal(3 - completed.Count, processor.Failures);
+        // each file decoded before the batch ended is written whole, though cancelled jobs go uncounted
+        Assert.Equal(0, lines.Length % 50000);
     }
 
     [Fact]

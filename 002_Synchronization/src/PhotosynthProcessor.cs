@@ -192,9 +192,14 @@ public static partial class PhotosynthProcessor
             }));
             CommonExtensions.AddToObservable<System.Exception>(worker.error.Publish, FSharpFunc<System.Exception, Unit>.FromConverter(delegate(System.Exception ex)
             {
-                this.jobsComplete++;
-                this.jobsFailed++;
+                // the first failure ends the whole batch: every job that has not completed has failed
+                this.jobsFailed += this.totalJobs - this.jobsComplete;
+                this.jobsComplete = this.totalJobs;
                 PostEvent<Tuple<string, int>>(syncContext, jobCompleted, new Tuple<string, int>("Failed", 0));
+                fileAgent.Post(null);
+                written.WaitOne();
+                sw.Close();
+                sw.Dispose();
                 return null;
             }));
             CommonExtensions.AddToObservable<System.OperationCanceledException>(worker.canceled.Publish, FSharpFunc<System.OperationCanceledException, Unit>.FromConverter(delegate(System.OperationCanceledException ex)
@@ -202,6 +207,10 @@ public static partial class PhotosynthProcessor
                 worker.cancellationCapability.Cancel();
                 this.jobsComplete = this.totalJobs;
                 this.jobsFailed = this.totalJobs;
+                fileAgent.Post(null);
+                written.WaitOne();
+                sw.Close();
+                sw.Dispose();
                 return null;
             }));
             CommonExtensions.AddToObservable<Tuple<string, int>[]>(worker.allCompleted.Publish, FSharpFunc<Tuple<string, int>[], Unit>.FromConverter(delegate(Tuple<string, int>[] results)
