@@ -106,6 +106,12 @@ public class PointCloudProcessorTests : IDisposable
         Assert.Equal(3 - completed.Count, processor.Failures);
         // each file decoded before the batch ended is written whole, though cancelled jobs go uncounted
         Assert.Equal(0, lines.Length % 50000);
+
+        // the same processor exporting again counts that export's failures and points alone
+        WriteBin("points_0_0.bin", 0, 10);
+        Export(new[] { 1 });
+        Assert.Equal(0, processor.Failures);
+        Assert.Equal(10, processor.TotalPoints);
     }
 
     [Fact]

@@ -147,6 +147,8 @@ public static partial class PhotosynthProcessor
             }), dims)));
             totalJobs = files.Length;
             jobsComplete = 0;
+            jobsFailed = 0;
+            totalPoints = 0;
 
             var info = new System.IO.FileInfo(txtPath);
             var sw = info.Create();
