@@ -16,7 +16,7 @@ public static partial class PhotosynthProcessor
         get { return Synchronization.SyncState.SyncContext; }
         set { Synchronization.SyncState.SyncContext = value; }
     }
-    public static void PostEvent<a>(System.Threading.SynchronizationContext syncContext, FSharpEvent<a> @event, a args)
+    public static void PostEvent<T>(System.Threading.SynchronizationContext syncContext, FSharpEvent<T> @event, T args)
     {
         syncContext.Post(delegate(System.Object state)
         {
@@ -27,16 +27,16 @@ public static partial class PhotosynthProcessor
     {
         return System.String.Format("{0}_{1}.bin", i, j);
     }
-    internal static FSharpAsync<System.Tuple<string, int>> ProcessFileAsync(PhotosynthProcessor.PointCloudProcessor x, FSharpMailboxProcessor<string> fileAgent, string file)
+    internal static FSharpAsync<System.Tuple<string, int>> ProcessFileAsync(PhotosynthProcessor.PointCloudProcessor processor, FSharpMailboxProcessor<string> fileAgent, string file)
     {
         return ExtraTopLevelOperators.DefaultAsyncBuilder.Delay(FSharpFunc<Unit, FSharpAsync<System.Tuple<string, int>>>.FromConverter(delegate(Unit unit)
         {
-            return ExtraTopLevelOperators.DefaultAsyncBuilder.Bind(x.httpAsync(file), FSharpFunc<System.IO.Stream, FSharpAsync<System.Tuple<string, int>>>.FromConverter(delegate(System.IO.Stream stream)
+            return ExtraTopLevelOperators.DefaultAsyncBuilder.Bind(processor.httpAsync(file), FSharpFunc<System.IO.Stream, FSharpAsync<System.Tuple<string, int>>>.FromConverter(delegate(System.IO.Stream stream)
             {
                 return ExtraTopLevelOperators.DefaultAsyncBuilder.Using(new System.IO.BinaryReader(stream), FSharpFunc<System.IO.BinaryReader, FSharpAsync<System.Tuple<string, int>>>.FromConverter(delegate(System.IO.BinaryReader reader)
                 {
-                    FSharpList<System.Tuple<float, float, float, ushort, ushort, ushort>> pts = x.extractPoints(reader);
-                    fileAgent.Post(x.pointsToString(new System.Text.StringBuilder(), pts));
+                    FSharpList<System.Tuple<float, float, float, ushort, ushort, ushort>> pts = processor.extractPoints(reader);
+                    fileAgent.Post(processor.pointsToString(new System.Text.StringBuilder(), pts));
                     return ExtraTopLevelOperators.DefaultAsyncBuilder.Return(new System.Tuple<string, int>(file, pts.Length));
                 }));
             }));
@@ -64,13 +64,13 @@ public static partial class PhotosynthProcessor
                     return new System.Tuple<FSharpAsync<T>, int>(job, (i + 1));
                 });
             }), this.jobs);
-            FSharpAsync<T[]> work = FSharpAsync.Parallel<T>(SeqModule.OfList<FSharpAsync<T>>(SeqModule.ToList<FSharpAsync<T>>(SeqModule.Concat<IEnumerable<FSharpAsync<T>>, FSharpAsync<T>>(SeqModule.Map<System.Tuple<FSharpAsync<T>, int>, IEnumerable<FSharpAsync<T>>>(FSharpFunc<System.Tuple<FSharpAsync<T>, int>, IEnumerable<FSharpAsync<T>>>.FromConverter(delegate(System.Tuple<FSharpAsync<T>, int> tupledArg)
+            FSharpAsync<T[]> work = FSharpAsync.Parallel<T>(SeqModule.OfList<FSharpAsync<T>>(SeqModule.ToList<FSharpAsync<T>>(SeqModule.Concat<IEnumerable<FSharpAsync<T>>, FSharpAsync<T>>(SeqModule.Map<System.Tuple<FSharpAsync<T>, int>, IEnumerable<FSharpAsync<T>>>(FSharpFunc<System.Tuple<FSharpAsync<T>, int>, IEnumerable<FSharpAsync<T>>>.FromConverter(delegate(System.Tuple<FSharpAsync<T>, int> indexedJob)
             {
                 return SeqModule.Singleton<FSharpAsync<T>>(ExtraTopLevelOperators.DefaultAsyncBuilder.Delay(FSharpFunc<Unit, FSharpAsync<T>>.FromConverter(delegate(Unit unit)
                 {
-                    return ExtraTopLevelOperators.DefaultAsyncBuilder.Bind(tupledArg.Item1, FSharpFunc<T, FSharpAsync<T>>.FromConverter(delegate(T result)
+                    return ExtraTopLevelOperators.DefaultAsyncBuilder.Bind(indexedJob.Item1, FSharpFunc<T, FSharpAsync<T>>.FromConverter(delegate(T result)
                     {
-                        PhotosynthProcessor.PostEvent<System.Tuple<int, T>>(syncContext, this.jobCompleted, new System.Tuple<int, T>(tupledArg.Item2, result));
+                        PhotosynthProcessor.PostEvent<System.Tuple<int, T>>(syncContext, this.jobCompleted, new System.Tuple<int, T>(indexedJob.Item2, result));
                         return ExtraTopLevelOperators.DefaultAsyncBuilder.Return<T>(result);
                     }));
                 })));
@@ -168,20 +168,19 @@ public static partial class PhotosynthProcessor
                 }));
             }), null);
 
-            IEnumerable<FSharpAsync<System.Tuple<string, int>>> seq2 = SeqModule.Map<string, FSharpAsync<System.Tuple<string, int>>>(FSharpFunc<string, FSharpAsync<System.Tuple<string, int>>>.FromConverter(file => ProcessFileAsync(this, fileAgent, (baseUrl + file))), files);
-            var jobsList = ListModule.OfSeq<FSharpAsync<System.Tuple<string, int>>>(seq2);
+            IEnumerable<FSharpAsync<System.Tuple<string, int>>> jobs = SeqModule.Map<string, FSharpAsync<System.Tuple<string, int>>>(FSharpFunc<string, FSharpAsync<System.Tuple<string, int>>>.FromConverter(file => ProcessFileAsync(this, fileAgent, (baseUrl + file))), files);
+            var jobsList = ListModule.OfSeq<FSharpAsync<System.Tuple<string, int>>>(jobs);
             var worker = new AsyncWorker<System.Tuple<string, int>>(jobsList);
 
-            CommonExtensions.AddToObservable<Tuple<int, Tuple<string, int>>>(worker.jobCompleted.Publish, FSharpFunc<Tuple<int, Tuple<string, int>>, Unit>.FromConverter(delegate(Tuple<int, Tuple<string, int>> tupledArg)
+            CommonExtensions.AddToObservable<Tuple<int, Tuple<string, int>>>(worker.jobCompleted.Publish, FSharpFunc<Tuple<int, Tuple<string, int>>, Unit>.FromConverter(delegate(Tuple<int, Tuple<string, int>> indexedResult)
             {
-                int i = tupledArg.Item1;
-                Tuple<string, int> tupledArg2 = tupledArg.Item2;
-                string f = tupledArg2.Item1;
-                int points = tupledArg2.Item2;
-                var url = f.Substring(f.LastIndexOf('/') + 1);
+                Tuple<string, int> result = indexedResult.Item2;
+                string url = result.Item1;
+                int points = result.Item2;
+                var fileName = url.Substring(url.LastIndexOf('/') + 1);
                 this.jobsComplete++;
                 this.totalPoints = checked(this.totalPoints + points);
-                PostEvent<Tuple<string, int>>(syncContext, jobCompleted, new Tuple<string, int>(url, points));
+                PostEvent<Tuple<string, int>>(syncContext, jobCompleted, new Tuple<string, int>(fileName, points));
                 if (this.jobsComplete == this.totalJobs)
                 {
                     // null reaches the agent after every text posted before it; written is set once they are on the stream
