@@ -242,46 +242,31 @@ public static partial class PhotosynthProcessor
         {
             var pulledBytes = br.ReadBytes(4);
             var littleEndianBytes = new byte[] { pulledBytes[3], pulledBytes[2], pulledBytes[1], pulledBytes[0] };
-            var result = BitConverter.ToSingle(littleEndianBytes, 0);
-            return result;
+            return BitConverter.ToSingle(littleEndianBytes, 0);
         }
         internal ushort readBigEndianShort(BinaryReader br)
         {
             var firstByte = br.ReadByte();
             var secondByte = br.ReadByte();
-            return ((ushort)((secondByte | (ushort)(((ushort)firstByte) << (int)8))));
+            return (ushort)(secondByte | firstByte << 8);
         }
         internal FSharpList<Tuple<float, float, float, ushort, ushort, ushort>> extractPoints(BinaryReader br)
         {
             ushort versionMajor = readBigEndianShort(br);
             ushort versionMinor = readBigEndianShort(br);
-            bool tmp;
-            if (((int)versionMajor) == 1) { tmp = (((int)versionMinor) != 0); } else { tmp = true; }
-            if (tmp)
+            if (versionMajor != 1 || versionMinor != 0)
             {
                 return FSharpList<Tuple<float, float, float, ushort, ushort, ushort>>.Empty;
             }
             int numSets = this.readCompressedInt(0, br);
-            if (numSets - 1 >= 0)
+            for (int j = 0; j < numSets; j++)
             {
-                int j = 0;
-                do
+                int numPointsInSet = this.readCompressedInt(0, br);
+                for (int k = 0; k < numPointsInSet; k++)
                 {
-                    int numPointsInSet = this.readCompressedInt(0, br);
-                    if (numPointsInSet - 1 >= 0)
-                    {
-                        int k = 0;
-                        do
-                        {
-                            int xQuantized = this.readCompressedInt(0, br);
-                            int yQuantized = this.readCompressedInt(0, br);
-                            k++;
-                        }
-                        while (k != numPointsInSet - 1 + 1);
-                    }
-                    j++;
+                    int xQuantized = this.readCompressedInt(0, br);
+                    int yQuantized = this.readCompressedInt(0, br);
                 }
-                while (j != numSets - 1 + 1);
             }
             int numPoints = this.readCompressedInt(0, br);
             return this.readPoints(FSharpList<Tuple<float, float, float, ushort, ushort, ushort>>.Empty, numPoints, br);
